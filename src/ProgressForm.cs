@@ -69,4 +69,79 @@ public sealed partial class ProgressForm : Form
 
     base.Dispose(disposing);
   }
+
+  /// <summary>
+  /// Creates and places the controls.
+  /// </summary>
+  private void InitializeComponent()
+  {
+    this.label1 = new Label { Text = "File:", Left = 12, Top = 15, AutoSize = true };
+    this.textBox = new TextBox { Name = "textBox", Left = 112, Top = 12, Width = 220 };
+    this.button = new Button { Name = "button", Text = "Start", Left = 337, Top = 10 };
+    this.label4 = new Label { Name = "label4", Left = 12, Top = 45, Width = 400 };
+    this.progress = new ProgressBar { Name = "progress", Left = 12, Top = 70, Width = 400 };
+    this.label2 = new Label { Text = "Lines:", Left = 12, Top = 100, AutoSize = true };
+    this.label5 = new Label { Name = "label5", Left = 112, Top = 100 };
+    this.label3 = new Label { Text = "Size:", Left = 12, Top = 125, AutoSize = true };
+    this.label6 = new Label { Name = "label6", Left = 112, Top = 125 };
+    this.button.Click += this.OnButtonClick;
+    this.Controls.AddRange(new Control[] { this.label1, this.textBox, this.button, this.label4, this.progress, this.label2, this.label5, this.label3, this.label6 });
+    this.ClientSize = new System.Drawing.Size(424, 150);
+    this.Text = "Progress";
+  }
+
+  /// <summary>
+  /// Starts reading the file named in the text box.
+  /// </summary>
+  private void OnButtonClick(object sender, System.EventArgs e)
+  {
+    this.fileName = this.textBox.Text;
+    this.button.Enabled = false;
+    this.BackgroundWorker.RunWorkerAsync();
+  }
+
+  /// <summary>
+  /// Reads the file line by line, reporting each whole percentage read.
+  /// </summary>
+  private void OnDoWork(object sender, DoWorkEventArgs e)
+  {
+    this.fileInfo = new FileInfo(this.fileName);
+    var read = new System.Collections.Generic.List<string>();
+    using (var reader = this.fileInfo.OpenText())
+    {
+      var percent = 0;
+      string line;
+      while ((line = reader.ReadLine()) != null)
+      {
+        read.Add(line);
+        var now = (int)(reader.BaseStream.Position * 100 / this.fileInfo.Length);
+        if (now > percent)
+        {
+          this.BackgroundWorker.ReportProgress(percent = now);
+        }
+      }
+    }
+
+    this.lines = read.ToArray();
+  }
+
+  /// <summary>
+  /// Moves the progress bar.
+  /// </summary>
+  private void OnProgressChanged(object sender, ProgressChangedEventArgs e)
+  {
+    this.progress.Value = e.ProgressPercentage;
+  }
+
+  /// <summary>
+  /// Shows the number of lines and the size, or the error.
+  /// </summary>
+  private void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+  {
+    var ok = e.Error == null;
+    this.button.Enabled = true;
+    this.label4.Text = ok ? "Done" : e.Error.Message;
+    this.label5.Text = ok ? this.lines.Length.ToString() : string.Empty;
+    this.label6.Text = ok ? this.fileInfo.Length + " bytes" : string.Empty;
+  }
 }
