@@ -29,7 +29,7 @@ public sealed partial class ProgressForm : Form
 
   private ProgressBar progress;
 
-  private BackgroundWorker BackgroundWorker;
+  private BackgroundWorker backgroundWorker;
 
   private Label label5;
 
@@ -41,15 +41,15 @@ public sealed partial class ProgressForm : Form
   public ProgressForm()
   {
     this.InitializeComponent();
-    this.BackgroundWorker = new BackgroundWorker();
+    this.backgroundWorker = new BackgroundWorker();
     // Handlers are attached once, here. ProgressChanged and RunWorkerCompleted run on the UI
     // thread when the worker is started from it, so they may update controls.
-    this.BackgroundWorker.DoWork += this.OnDoWork;
-    this.BackgroundWorker.ProgressChanged += this.OnProgressChanged;
-    this.BackgroundWorker.RunWorkerCompleted += this.OnRunWorkerCompleted;
+    this.backgroundWorker.DoWork += this.OnDoWork;
+    this.backgroundWorker.ProgressChanged += this.OnProgressChanged;
+    this.backgroundWorker.RunWorkerCompleted += this.OnRunWorkerCompleted;
     // Must be true before the worker calls ReportProgress, which otherwise throws
     // InvalidOperationException.
-    this.BackgroundWorker.WorkerReportsProgress = true;
+    this.backgroundWorker.WorkerReportsProgress = true;
     this.progress.Style = ProgressBarStyle.Continuous;
   }
 
@@ -97,7 +97,7 @@ public sealed partial class ProgressForm : Form
   {
     this.fileName = this.textBox.Text;
     this.button.Enabled = false;
-    this.BackgroundWorker.RunWorkerAsync();
+    this.backgroundWorker.RunWorkerAsync();
   }
 
   /// <summary>
@@ -117,7 +117,7 @@ public sealed partial class ProgressForm : Form
         var now = (int)(reader.BaseStream.Position * 100 / this.fileInfo.Length);
         if (now > percent)
         {
-          this.BackgroundWorker.ReportProgress(percent = now);
+          this.backgroundWorker.ReportProgress(percent = now);
         }
       }
     }
